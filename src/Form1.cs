@@ -1918,8 +1918,8 @@ namespace CPDT
 					case USAGE_PAGE:
 					{
 						tem=(sbyte)hid_items->Start_Bit_ofsset[item_type];
-						// Page id 16 takes size code 2 with a data byte of 0x00, in place of the
-						// one-byte page id.
+						// Page id 16 (Vendor Defined, 0xFF00) takes size code 2 with the data bytes
+						// 0x00 0xFF, in place of the one-byte page id.
 						if(usage_page_index->usage_page_id!=16)
 						{
 							tem=(sbyte)(tem+1);
@@ -1928,6 +1928,7 @@ namespace CPDT
 						else
 						{
 							tem=(sbyte)(tem+2);
+							b_3=string.Format(Format, (sbyte)-1);
 						} 
 						string c=string.Format(Format, tem);
 						b_2=string.Format(Format, TEM);
@@ -1942,7 +1943,7 @@ namespace CPDT
 						tem=(sbyte)hid_items->Start_Bit_ofsset[item_type];
 						// Unsigned branch for values of 0 and above. 100 gives size 1 and byte
 						// 0x64. 200 gives size 2 and bytes 0xC8 0x00. 40000 gives size code 3 and
-						// bytes 0x40 0x9C 0x00.
+						// bytes 0x40 0x9C 0x00 0x00.
 						if(numValue.Value > SN_RANGE_LIMIT)
 						{
 							if(numValue.Value > US_16_RANGE_LIMIT)
@@ -1951,6 +1952,7 @@ namespace CPDT
 								b_2=string.Format(Format, (sbyte)decimal.ToInt32(numValue.Value)    ); 
 								b_3=string.Format(Format, (sbyte)(decimal.ToInt32(numValue.Value)>>8)    ); 		
 								b_4=string.Format(Format, (sbyte)(decimal.ToInt32(numValue.Value)>>16)    );
+								b_5=string.Format(Format, (sbyte)(decimal.ToInt32(numValue.Value)>>24)    );
 							}
 							else if(numValue.Value > US_8_RANGE_LIMIT)
 							{
@@ -2000,6 +2002,7 @@ namespace CPDT
 								b_2=string.Format(Format, (sbyte)decimal.ToInt32(numValue.Value)    ); 
 								b_3=string.Format(Format, (sbyte)(decimal.ToInt32(numValue.Value)>>8)    ); 		
 								b_4=string.Format(Format, (sbyte)(decimal.ToInt32(numValue.Value)>>16)    );
+								b_5=string.Format(Format, (sbyte)(decimal.ToInt32(numValue.Value)>>24)    );
 							}
 							else if(numValue.Value > US_8_RANGE_LIMIT)
 							{
@@ -2049,6 +2052,7 @@ namespace CPDT
 								b_2=string.Format(Format, (sbyte)decimal.ToInt32(numValue.Value)    ); 
 								b_3=string.Format(Format, (sbyte)(decimal.ToInt32(numValue.Value)>>8)    ); 		
 								b_4=string.Format(Format, (sbyte)(decimal.ToInt32(numValue.Value)>>16)    );
+								b_5=string.Format(Format, (sbyte)(decimal.ToInt32(numValue.Value)>>24)    );
 							}
 							else if(numValue.Value > US_8_RANGE_LIMIT)
 							{
@@ -2097,6 +2101,7 @@ namespace CPDT
 								b_2=string.Format(Format, (sbyte)decimal.ToInt32(numValue.Value)    ); 
 								b_3=string.Format(Format, (sbyte)(decimal.ToInt32(numValue.Value)>>8)    ); 		
 								b_4=string.Format(Format, (sbyte)(decimal.ToInt32(numValue.Value)>>16)    );
+								b_5=string.Format(Format, (sbyte)(decimal.ToInt32(numValue.Value)>>24)    );
 							}
 							else if(numValue.Value > US_8_RANGE_LIMIT)
 							{
@@ -2156,25 +2161,26 @@ namespace CPDT
 						sbyte nimble5=(sbyte)decimal.ToInt32(nud_nimble5.Value);
 						sbyte nimble6=(sbyte)decimal.ToInt32(nud_nimble6.Value);
 						// Two nibble inputs are packed per byte, with the higher-numbered one in
-						// the high half. Nibble1 = 1 and nibble0 = 1 give 0x11.
-						TEM=(sbyte)((sbyte)(nimble1<<4)+nimble0);
-						sbyte TEM_1=(sbyte)(nimble3<<4|nimble2);
-						sbyte TEM_2=(sbyte)(nimble5<<4|nimble4);
+						// the high half; a low-half nibble keeps only its four bits. Nibble1 = 1
+						// and nibble0 = 1 give 0x11.
+						TEM=(sbyte)((sbyte)(nimble1<<4)+(nimble0&0xF));
+						sbyte TEM_1=(sbyte)(nimble3<<4|(nimble2&0xF));
+						sbyte TEM_2=(sbyte)(nimble5<<4|(nimble4&0xF));
 						b_2=string.Format(Format, TEM);
 						b_3=string.Format(Format, TEM_1);
 						b_4=string.Format(Format, TEM_2);
-						b_5=string.Format(Format, nimble6);
+						b_5=string.Format(Format, (sbyte)(nimble6&0xF));
 						sbyte size=0;
 						// The size comes from the highest nonzero byte, and the columns above it
-						// are blanked. Any nonzero nibble6 forces size 4.
+						// are blanked. Nibbles 4 to 6 take size code 3, which means four bytes.
+						// With every nibble 0 a single 0x00 byte is written.
 						if(nimble6!=0)
 						{
-							size=4;
+							size=3;
 						}
 						else if(TEM_2!=0)
 						{
 							size=3;
-							b_5="";
 						}
 						else if(TEM_1!=0)
 						{
@@ -2182,7 +2188,7 @@ namespace CPDT
 							b_5="";
 							b_4="";
 						}
-						else if(TEM!=0)
+						else
 						{
 							size=1;
 							b_5="";
@@ -2241,12 +2247,12 @@ namespace CPDT
 							}
 							case ORDINALS:
 							{
-								// Ordinal usages take size code 3, which means four data bytes.
-								// The three upper bytes are zero.
+								// Ordinal usages take size code 3, which means four data bytes:
+								// the usage id, then the usage page in the upper two bytes.
 								tem=(sbyte)(tem+2);
 								usage_name=new string(usage_page_ordinal->offset+usage_page_ordinal->offset_importance*USAGE_NAME_SIZE);
 								b_3=string.Format(Format, (sbyte)0);
-								b_4=string.Format(Format, (sbyte)0);
+								b_4=string.Format(Format, (sbyte)usage_page_index->usage_page_id);
 								b_5=string.Format(Format, (sbyte)0);
 								TEM=(sbyte)usage_page_ordinal->offset_importance;		
 								break; 
@@ -2324,7 +2330,7 @@ namespace CPDT
 								tem=(sbyte)(tem+2);
 								usage_name=new string(usage_page_ordinal->offset+usage_page_ordinal->offset_importance*USAGE_NAME_SIZE);
 								b_3=string.Format(Format, (sbyte)0);
-								b_4=string.Format(Format, (sbyte)0);
+								b_4=string.Format(Format, (sbyte)usage_page_index->usage_page_id);
 								b_5=string.Format(Format, (sbyte)0);
 								TEM=(sbyte)usage_page_ordinal->offset_importance;		
 								break; 
@@ -2402,7 +2408,7 @@ namespace CPDT
 								tem=(sbyte)(tem+2);
 								usage_name=new string(usage_page_ordinal->offset+usage_page_ordinal->offset_importance*USAGE_NAME_SIZE);
 								b_3=string.Format(Format, (sbyte)0);
-								b_4=string.Format(Format, (sbyte)0);
+								b_4=string.Format(Format, (sbyte)usage_page_index->usage_page_id);
 								b_5=string.Format(Format, (sbyte)0);
 								TEM=(sbyte)usage_page_ordinal->offset_importance;		
 								break; 
@@ -2436,9 +2442,14 @@ namespace CPDT
 					case REPORT_SIZE_FILED:
 					{
 						tem=(sbyte)(hid_items->Start_Bit_ofsset[item_type]+1);
-						// Only the low byte of the value is written, as a single data byte.
+						// One data byte up to 255, above that size code 2 and two bytes.
 						TEM=(sbyte)(decimal.ToInt32(numValue.Value));
 						b_2=string.Format(Format, (TEM)   );  
+						if(numValue.Value > 0xff)
+						{
+							tem=(sbyte)(tem+1);
+							b_3=string.Format(Format, (sbyte)(decimal.ToInt32(numValue.Value)>>8)    );
+						}
 						string c=string.Format(Format, tem); 
 						Object[] data_REPORT_SIZE = new Object[]{"REPORT_SIZE",c,b_2,b_3,b_4,b_5};
 						DATA_GRID.Rows.Add(data_REPORT_SIZE);
@@ -2460,6 +2471,11 @@ namespace CPDT
 						tem=(sbyte)(hid_items->Start_Bit_ofsset[item_type]+1);
 						TEM=(sbyte)(decimal.ToInt32(numValue.Value));
 						b_2=string.Format(Format, (TEM)   );  
+						if(numValue.Value > 0xff)
+						{
+							tem=(sbyte)(tem+1);
+							b_3=string.Format(Format, (sbyte)(decimal.ToInt32(numValue.Value)>>8)    );
+						}
 						string c=string.Format(Format, tem); 
 						Object[] data_REPORT_COUNT = new Object[]{"REPORT_COUNT",c,b_2,b_3,b_4,b_5};
 						DATA_GRID.Rows.Add(data_REPORT_COUNT);
@@ -2474,8 +2490,8 @@ namespace CPDT
 					// 0x00. Choosing Variable in place of Array gives 0x02.
 					tem=(sbyte)(hid_items->Start_Bit_ofsset[item_type]+1);
 					string b_0 = string.Format(Format, tem);
-					// Bit 8 (the Buffered / Bit Field group) is not written here. The flag byte
-					// holds only bits 0 to 7.
+					// Bit 8 (Buffered) needs size code 2 and a second flag byte; Bit Field or no
+					// choice in that group leaves the single byte of bits 0 to 7.
 					TEM=0;
 					if(!RB_DATA.Checked){
 						TEM|=0x1;
@@ -2538,8 +2554,12 @@ namespace CPDT
 					}
 					
 					string b_1 = string.Format(Format, TEM);
-					// b_3 to b_5 are still empty, so only the prefix and the flag byte fill
-					// columns.
+					if(RB_BUFFERED.Checked){
+						b_0 = string.Format(Format, (sbyte)(tem+1));
+						b_3 = string.Format(Format, (sbyte)1);
+					}
+					// b_3 holds the second flag byte when Buffered is checked; otherwise only
+					// the prefix and the flag byte fill columns.
 					Object[] data_input = new Object[]{"INPUT",b_0,b_1,b_3,b_4,b_5};
 					DATA_GRID.Rows.Add(data_input);
 						break;
@@ -2612,6 +2632,10 @@ namespace CPDT
 					}
 					
 					string b_1 = string.Format(Format, TEM);
+					if(RB_BUFFERED.Checked){
+						b_0 = string.Format(Format, (sbyte)(tem+1));
+						b_3 = string.Format(Format, (sbyte)1);
+					}
 					Object[] data_input = new Object[]{"OUTPUT",b_0,b_1,b_3,b_4,b_5};
 					DATA_GRID.Rows.Add(data_input);						
 						break;
@@ -2685,6 +2709,10 @@ namespace CPDT
 					}
 					
 					string b_1 = string.Format(Format, TEM);
+					if(RB_BUFFERED.Checked){
+						b_0 = string.Format(Format, (sbyte)(tem+1));
+						b_3 = string.Format(Format, (sbyte)1);
+					}
 					Object[] data_input = new Object[]{"FEATURE",b_0,b_1,b_3,b_4,b_5};
 					DATA_GRID.Rows.Add(data_input);						
 						break;
