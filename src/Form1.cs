@@ -2814,7 +2814,7 @@ namespace CPDT
                  }
             }
 			// The row index is printed in hex. For example, row 10 prints as [0x0A].
-			StringToWriteODS +=("//   "+"["+String.Format(Format, RowCounter)+"]"+DataGrid.Rows[RowCounter].Cells[0].Value.ToString());
+			StringToWriteODS +=("//   "+"["+String.Format(Format, RowCounter)+"]"+Convert.ToString(DataGrid.Rows[RowCounter].Cells[0].Value));
             
 			SW.WriteLine(StringToWriteODS);     //  After all cells are written we write a newline...
         }
