@@ -127,27 +127,17 @@ namespace CPDT
 
 		public unsafe Form1()
 		{
-		unsafe
-		{
 			hid_items=(HID_ITEMS *)Module1.@new(2254u); 
 
 			if(hid_items!=null)
 			{
 				hid_items=Module1.init_hid_items(hid_items);
 			}
-			else
-			{
-				hid_items=null;
-			}							
 			usage_page_index=(USAGE_PAGE_INDEX *)Module1.@new(10370u);
 
 			if (usage_page_index!=null)
 				{
 					usage_page_index=Module1.init_usage_page_index(usage_page_index);
-				}
-				else
-				{
-					usage_page_index=null;
 				}
 			
 			usage_page_generic_desktop=(USAGE_PAGE_GENERIC_DESKTOP *)Module1.@new(5332u);
@@ -155,65 +145,40 @@ namespace CPDT
 			{
 				usage_page_generic_desktop=Module1.init_usage_page_generic_desktop(usage_page_generic_desktop);
 			}
-			else
-			{
-				usage_page_generic_desktop=null;
-			} 
 			collection_item=(COLLECTION_ITEM *)Module1.@new(524u); 
 
 			if(collection_item!=null)
 			{
 				collection_item=Module1.init_collection_item(collection_item);
 			}
-			else
-			{
-				collection_item=null;
-			}	
 			main_items=(MAIN_ITEMS *)Module1.@new(13u); 
 
 			if(main_items!=null)
 			{
 				main_items=Module1.init_main_items(main_items);
 			}
-			else
-			{
-				main_items=null;
-			}			 
 			usage_page_pid=(USAGE_PAGE_PHYSICAL_INPUT_DEVICE *)Module1.@new(12705u); 
 
 			if(usage_page_pid!=null)
 			{
 				usage_page_pid=Module1.init_usage_page_pid(usage_page_pid);
 			}
-			else
-			{
-				usage_page_pid=null;
-			}	
 			usage_page_ordinal=(USAGE_PAGE_ORDINAL *)Module1.@new(5332u);
 			
 			if(usage_page_ordinal!=null)
 			{
 				usage_page_ordinal=Module1.init_usage_page_ordinal(usage_page_ordinal);
 			}
-			else
-			{
-				usage_page_ordinal=null;
-			}
 			usage_page_button=(USAGE_PAGE_BUTTON *)Module1.@new(5332u);
 			if(usage_page_button!=null)
 			{
 				usage_page_button=Module1.init_usage_page_button(usage_page_button);
-			}
-			else
-			{
-				usage_page_button=null;
 			}
 			HID_ITEM_TYPE_INDEX=-1;
 			//
 			// Required for Windows Form Designer support
 			//
 			InitializeComponent();
-        }
         }
 
 		/// <summary>
