@@ -1868,14 +1868,13 @@ namespace CPDT
 			{ 
 				sbyte tem=0; 
 				sbyte TEM=0;
-				string file="";
 				// The values are formatted as sbyte, so X2 prints the two's-complement byte. For
 				// example, (sbyte)200 is -56 and prints as 0xC8.
 				string Format="0x{0,0:X2}";
-				string b_2=file;
-				string b_3=file;
-				string b_4=file;
-				string b_5=file;
+				string b_2="";
+				string b_3="";
+				string b_4="";
+				string b_5="";
 				string usage_name=null;
 				byte item_type=hid_items->select_usage_page;
 				switch(item_type)
@@ -2109,7 +2108,7 @@ namespace CPDT
 						tem=(sbyte)(hid_items->Start_Bit_ofsset[item_type]+1);
 						// Only the low nibble is kept, so the range -8..7 maps to 0x8..0x7. For
 						// example, -1 becomes 0x0F.
-						TEM=(sbyte)((sbyte)decimal.ToInt32(_unit_exponent.Value)   & 0xF);
+						TEM=(sbyte)(decimal.ToInt32(_unit_exponent.Value)   & 0xF);
 						b_2=string.Format(Format, (TEM)   );  
 						string c=string.Format(Format, tem); 
 						Object[] data_unit_exponent = new Object[]{"UNIT EXPONENT",c,b_2,b_3,b_4,b_5};
@@ -2128,7 +2127,7 @@ namespace CPDT
 						// Two nibble inputs are packed per byte, with the higher-numbered one in
 						// the high half; a low-half nibble keeps only its four bits. Nibble1 = 1
 						// and nibble0 = 1 give 0x11.
-						TEM=(sbyte)((sbyte)(nimble1<<4)+(nimble0&0xF));
+						TEM=(sbyte)((nimble1<<4)+(nimble0&0xF));
 						sbyte TEM_1=(sbyte)(nimble3<<4|(nimble2&0xF));
 						sbyte TEM_2=(sbyte)(nimble5<<4|(nimble4&0xF));
 						b_2=string.Format(Format, TEM);
