@@ -2764,7 +2764,7 @@ namespace CPDT
 					// spaces so the columns stay aligned.
 					if(String.Compare(cell,EMPTY_CHECK)!=0)
 					{
-                    StringToWriteODS += DataGrid.Rows[RowCounter].Cells[ColCounter].Value.ToString() + row_end_series;     //  We write string 
+                    StringToWriteODS += cell + row_end_series;     //  We write string 
                     byte_lenght=byte_lenght+1;
 					}
                     
