@@ -1088,15 +1088,15 @@ namespace CPDT
 			{
 			// When nothing is selected, SelectedIndex is -1, which becomes 255 as a byte. That
 			// fails the check below, so the last valid item type stays selected.
-			byte COLLECTION_ITEM_ID = (byte)listBox1.SelectedIndex;
+			byte HID_ITEM_INDEX = (byte)listBox1.SelectedIndex;
 			int iteration=0;
-			if(COLLECTION_ITEM_ID<HID_ITEMS_COUNT)
+			if(HID_ITEM_INDEX<HID_ITEMS_COUNT)
 			{
-				hid_items->select_usage_page=COLLECTION_ITEM_ID;
+				hid_items->select_item_type=HID_ITEM_INDEX;
 			}
 			// This switches on the stored item type, not the raw index. After a cleared selection,
 			// the list is rebuilt for the previous type.
-			switch(hid_items->select_usage_page)
+			switch(hid_items->select_item_type)
 			{
 					case USAGE_PAGE:
 					{
@@ -1484,7 +1484,7 @@ namespace CPDT
 		{
 			unsafe
 			{
-			switch(hid_items->select_usage_page)
+			switch(hid_items->select_item_type)
 				{
 					case USAGE_PAGE:
 					{
@@ -1876,7 +1876,7 @@ namespace CPDT
 				string b_4="";
 				string b_5="";
 				string usage_name=null;
-				byte item_type=hid_items->select_usage_page;
+				byte item_type=hid_items->select_item_type;
 				switch(item_type)
 				{
 					case USAGE_PAGE:

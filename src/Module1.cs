@@ -9,7 +9,7 @@ namespace CPDT
 	{
 		public fixed sbyte title_l[30*72];
 		public fixed byte Start_Bit_ofsset[30];
-		public byte select_usage_page;
+		public byte select_item_type;
 	}
 
 	public unsafe struct USAGE_PAGE_INDEX
@@ -125,7 +125,7 @@ namespace CPDT
 			{
 				hid_items->Start_Bit_ofsset[row]=start_bit[row];
 			}
-			hid_items->select_usage_page=0;
+			hid_items->select_item_type=0;
 			return hid_items;
 		}
 
