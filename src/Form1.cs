@@ -1543,10 +1543,10 @@ namespace CPDT
 								byte USAGE_PAGE_NAME_INDEX = (byte)listBox2.SelectedIndex;						
 								if(USAGE_PAGE_NAME_INDEX<usage_page_generic_desktop->USAGE_PAGE_GENERIC_DESKTOP_COUNT)
 								{	
-									// offset_importance and usage_page_id get the same list index.
-									// ADD later reads offset_importance both as the name row and
+									// offset_usage_id and usage_page_id get the same list index.
+									// ADD later reads offset_usage_id both as the name row and
 									// as the usage data byte.
-									usage_page_generic_desktop->offset_importance = USAGE_PAGE_NAME_INDEX; 
+									usage_page_generic_desktop->offset_usage_id = USAGE_PAGE_NAME_INDEX; 
 									usage_page_generic_desktop->usage_page_id=USAGE_PAGE_NAME_INDEX;
 								} 
 								break;
@@ -1587,7 +1587,7 @@ namespace CPDT
 								byte USAGE_PAGE_NAME_INDEX = (byte)listBox2.SelectedIndex;						
 								if(USAGE_PAGE_NAME_INDEX<usage_page_button->USAGE_PAGE_BUTTON_COUNT)
 								{	
-									usage_page_button->offset_importance = USAGE_PAGE_NAME_INDEX; 
+									usage_page_button->offset_usage_id = USAGE_PAGE_NAME_INDEX; 
 									usage_page_button->usage_page_id=USAGE_PAGE_NAME_INDEX;
 								} 
 								break;
@@ -1598,7 +1598,7 @@ namespace CPDT
 								byte USAGE_PAGE_NAME_INDEX = (byte)listBox2.SelectedIndex;						
 								if(USAGE_PAGE_NAME_INDEX<usage_page_ordinal->USAGE_PAGE_ORDINAL_COUNT)
 								{	
-									usage_page_ordinal->offset_importance = USAGE_PAGE_NAME_INDEX; 
+									usage_page_ordinal->offset_usage_id = USAGE_PAGE_NAME_INDEX; 
 									usage_page_ordinal->usage_page_id=USAGE_PAGE_NAME_INDEX;
 								} 
 								break; 
@@ -1622,7 +1622,7 @@ namespace CPDT
 								byte USAGE_PAGE_NAME_INDEX = (byte)listBox2.SelectedIndex;						
 								if(USAGE_PAGE_NAME_INDEX<usage_page_pid->USAGE_PAGE_PHYSICAL_INPUT_DEVICE_COUNT)
 								{	
-									usage_page_pid->offset_importance = USAGE_PAGE_NAME_INDEX; 
+									usage_page_pid->offset_usage_id = USAGE_PAGE_NAME_INDEX; 
 									usage_page_pid->usage_page_id=USAGE_PAGE_NAME_INDEX;
 								} 
 								break;
@@ -1639,7 +1639,7 @@ namespace CPDT
 							byte USAGE_PAGE_NAME_INDEX = (byte)listBox2.SelectedIndex;						
 							if(USAGE_PAGE_NAME_INDEX<usage_page_generic_desktop->USAGE_PAGE_GENERIC_DESKTOP_COUNT)
 							{	
-								usage_page_generic_desktop->offset_importance = USAGE_PAGE_NAME_INDEX; 
+								usage_page_generic_desktop->offset_usage_id = USAGE_PAGE_NAME_INDEX; 
 								usage_page_generic_desktop->usage_page_id=USAGE_PAGE_NAME_INDEX;
 							} 
 							break;
@@ -1682,7 +1682,7 @@ namespace CPDT
 							byte USAGE_PAGE_NAME_INDEX = (byte)listBox2.SelectedIndex;						
 							if(USAGE_PAGE_NAME_INDEX<usage_page_button->USAGE_PAGE_BUTTON_COUNT)
 							{	
-								usage_page_button->offset_importance = USAGE_PAGE_NAME_INDEX; 
+								usage_page_button->offset_usage_id = USAGE_PAGE_NAME_INDEX; 
 								usage_page_button->usage_page_id=USAGE_PAGE_NAME_INDEX;
 							} 
 							break;
@@ -1693,7 +1693,7 @@ namespace CPDT
 							byte USAGE_PAGE_NAME_INDEX = (byte)listBox2.SelectedIndex;						
 							if(USAGE_PAGE_NAME_INDEX<usage_page_ordinal->USAGE_PAGE_ORDINAL_COUNT)
 							{	
-								usage_page_ordinal->offset_importance = USAGE_PAGE_NAME_INDEX; 
+								usage_page_ordinal->offset_usage_id = USAGE_PAGE_NAME_INDEX; 
 								usage_page_ordinal->usage_page_id=USAGE_PAGE_NAME_INDEX;
 							} 
 							break;
@@ -1718,7 +1718,7 @@ namespace CPDT
 							byte USAGE_PAGE_NAME_INDEX = (byte)listBox2.SelectedIndex;						
 							if(USAGE_PAGE_NAME_INDEX<usage_page_pid->USAGE_PAGE_PHYSICAL_INPUT_DEVICE_COUNT)
 							{	
-								usage_page_pid->offset_importance = USAGE_PAGE_NAME_INDEX; 
+								usage_page_pid->offset_usage_id = USAGE_PAGE_NAME_INDEX; 
 								usage_page_pid->usage_page_id=USAGE_PAGE_NAME_INDEX;
 							} 
 							break;
@@ -1737,7 +1737,7 @@ namespace CPDT
 							byte USAGE_PAGE_NAME_INDEX = (byte)listBox2.SelectedIndex;						
 							if(USAGE_PAGE_NAME_INDEX<usage_page_generic_desktop->USAGE_PAGE_GENERIC_DESKTOP_COUNT)
 							{
-								usage_page_generic_desktop->offset_importance = USAGE_PAGE_NAME_INDEX; 
+								usage_page_generic_desktop->offset_usage_id = USAGE_PAGE_NAME_INDEX; 
 								usage_page_generic_desktop->usage_page_id=USAGE_PAGE_NAME_INDEX; 
 							} 
 							break;
@@ -1780,7 +1780,7 @@ namespace CPDT
 							byte USAGE_PAGE_NAME_INDEX = (byte)listBox2.SelectedIndex;						
 							if(USAGE_PAGE_NAME_INDEX<usage_page_button->USAGE_PAGE_BUTTON_COUNT)
 							{	
-								usage_page_button->offset_importance = USAGE_PAGE_NAME_INDEX; 
+								usage_page_button->offset_usage_id = USAGE_PAGE_NAME_INDEX; 
 								usage_page_button->usage_page_id=USAGE_PAGE_NAME_INDEX;
 							} 
 							break;
@@ -1791,7 +1791,7 @@ namespace CPDT
 							byte USAGE_PAGE_NAME_INDEX = (byte)listBox2.SelectedIndex;						
 							if(USAGE_PAGE_NAME_INDEX<usage_page_ordinal->USAGE_PAGE_ORDINAL_COUNT)
 							{	
-								usage_page_ordinal->offset_importance = USAGE_PAGE_NAME_INDEX; 
+								usage_page_ordinal->offset_usage_id = USAGE_PAGE_NAME_INDEX; 
 								usage_page_ordinal->usage_page_id=USAGE_PAGE_NAME_INDEX;
 							} 
 							break;
@@ -1816,7 +1816,7 @@ namespace CPDT
 							byte USAGE_PAGE_NAME_INDEX = (byte)listBox2.SelectedIndex;						
 							if(USAGE_PAGE_NAME_INDEX<usage_page_pid->USAGE_PAGE_PHYSICAL_INPUT_DEVICE_COUNT)
 							{	
-								usage_page_pid->offset_importance = USAGE_PAGE_NAME_INDEX; 
+								usage_page_pid->offset_usage_id = USAGE_PAGE_NAME_INDEX; 
 								usage_page_pid->usage_page_id=USAGE_PAGE_NAME_INDEX;
 							} 
 							break;
@@ -2175,8 +2175,8 @@ namespace CPDT
 						{
 							case GENERIC_DESKTOP_PAGE:
 							{
-								usage_name=new string(usage_page_generic_desktop->offset+usage_page_generic_desktop->offset_importance*USAGE_NAME_SIZE);
-								TEM=(sbyte)usage_page_generic_desktop->offset_importance; 
+								usage_name=new string(usage_page_generic_desktop->offset+usage_page_generic_desktop->offset_usage_id*USAGE_NAME_SIZE);
+								TEM=(sbyte)usage_page_generic_desktop->offset_usage_id; 
 								break;
 							}
 							case VR:
@@ -2205,8 +2205,8 @@ namespace CPDT
 							}
 							case BUTTON:
 							{
-								usage_name=new string(usage_page_button->offset+usage_page_button->offset_importance*USAGE_NAME_SIZE);
-								TEM=(sbyte)usage_page_button->offset_importance; 
+								usage_name=new string(usage_page_button->offset+usage_page_button->offset_usage_id*USAGE_NAME_SIZE);
+								TEM=(sbyte)usage_page_button->offset_usage_id; 
 								break;
 							}
 							case ORDINALS:
@@ -2214,11 +2214,11 @@ namespace CPDT
 								// Ordinal usages take size code 3, which means four data bytes:
 								// the usage id, then the usage page in the upper two bytes.
 								tem=(sbyte)(tem+2);
-								usage_name=new string(usage_page_ordinal->offset+usage_page_ordinal->offset_importance*USAGE_NAME_SIZE);
+								usage_name=new string(usage_page_ordinal->offset+usage_page_ordinal->offset_usage_id*USAGE_NAME_SIZE);
 								b_3=string.Format(Format, (sbyte)0);
 								b_4=string.Format(Format, (sbyte)usage_page_index->usage_page_id);
 								b_5=string.Format(Format, (sbyte)0);
-								TEM=(sbyte)usage_page_ordinal->offset_importance;		
+								TEM=(sbyte)usage_page_ordinal->offset_usage_id;		
 								break; 
 							}
 							case TELEPHONY:
@@ -2235,8 +2235,8 @@ namespace CPDT
 							}
 							case PHYSICAL_INPUT_DEVICE:
 							{
-								usage_name=new string(usage_page_pid->offset+usage_page_pid->offset_importance*USAGE_NAME_SIZE);
-								TEM=(sbyte)usage_page_pid->offset_importance; 
+								usage_name=new string(usage_page_pid->offset+usage_page_pid->offset_usage_id*USAGE_NAME_SIZE);
+								TEM=(sbyte)usage_page_pid->offset_usage_id; 
 								break;
 							}
 						}
@@ -2255,8 +2255,8 @@ namespace CPDT
 						{
 							case GENERIC_DESKTOP_PAGE:
 							{
-								usage_name=new string(usage_page_generic_desktop->offset+usage_page_generic_desktop->offset_importance*USAGE_NAME_SIZE);
-								TEM=(sbyte)usage_page_generic_desktop->offset_importance; 
+								usage_name=new string(usage_page_generic_desktop->offset+usage_page_generic_desktop->offset_usage_id*USAGE_NAME_SIZE);
+								TEM=(sbyte)usage_page_generic_desktop->offset_usage_id; 
 								break;
 							}
 							case VR:
@@ -2285,18 +2285,18 @@ namespace CPDT
 							}
 							case BUTTON:
 							{
-								usage_name=new string(usage_page_button->offset+usage_page_button->offset_importance*USAGE_NAME_SIZE);
-								TEM=(sbyte)usage_page_button->offset_importance; 
+								usage_name=new string(usage_page_button->offset+usage_page_button->offset_usage_id*USAGE_NAME_SIZE);
+								TEM=(sbyte)usage_page_button->offset_usage_id; 
 								break;
 							}
 							case ORDINALS:
 							{
 								tem=(sbyte)(tem+2);
-								usage_name=new string(usage_page_ordinal->offset+usage_page_ordinal->offset_importance*USAGE_NAME_SIZE);
+								usage_name=new string(usage_page_ordinal->offset+usage_page_ordinal->offset_usage_id*USAGE_NAME_SIZE);
 								b_3=string.Format(Format, (sbyte)0);
 								b_4=string.Format(Format, (sbyte)usage_page_index->usage_page_id);
 								b_5=string.Format(Format, (sbyte)0);
-								TEM=(sbyte)usage_page_ordinal->offset_importance;		
+								TEM=(sbyte)usage_page_ordinal->offset_usage_id;		
 								break; 
 							}
 							case TELEPHONY:
@@ -2313,8 +2313,8 @@ namespace CPDT
 							}
 							case PHYSICAL_INPUT_DEVICE:
 							{
-								usage_name=new string(usage_page_pid->offset+usage_page_pid->offset_importance*USAGE_NAME_SIZE);
-								TEM=(sbyte)usage_page_pid->offset_importance; 
+								usage_name=new string(usage_page_pid->offset+usage_page_pid->offset_usage_id*USAGE_NAME_SIZE);
+								TEM=(sbyte)usage_page_pid->offset_usage_id; 
 								break;
 							}
 						}
@@ -2333,8 +2333,8 @@ namespace CPDT
 						{
 							case GENERIC_DESKTOP_PAGE:
 							{
-								usage_name=new string(usage_page_generic_desktop->offset+usage_page_generic_desktop->offset_importance*USAGE_NAME_SIZE);
-								TEM=(sbyte)usage_page_generic_desktop->offset_importance; 
+								usage_name=new string(usage_page_generic_desktop->offset+usage_page_generic_desktop->offset_usage_id*USAGE_NAME_SIZE);
+								TEM=(sbyte)usage_page_generic_desktop->offset_usage_id; 
 								break;
 							}
 							case VR:
@@ -2363,18 +2363,18 @@ namespace CPDT
 							}
 							case BUTTON:
 							{
-								usage_name=new string(usage_page_button->offset+usage_page_button->offset_importance*USAGE_NAME_SIZE);
-								TEM=(sbyte)usage_page_button->offset_importance; 
+								usage_name=new string(usage_page_button->offset+usage_page_button->offset_usage_id*USAGE_NAME_SIZE);
+								TEM=(sbyte)usage_page_button->offset_usage_id; 
 								break;
 							}
 							case ORDINALS:
 							{
 								tem=(sbyte)(tem+2);
-								usage_name=new string(usage_page_ordinal->offset+usage_page_ordinal->offset_importance*USAGE_NAME_SIZE);
+								usage_name=new string(usage_page_ordinal->offset+usage_page_ordinal->offset_usage_id*USAGE_NAME_SIZE);
 								b_3=string.Format(Format, (sbyte)0);
 								b_4=string.Format(Format, (sbyte)usage_page_index->usage_page_id);
 								b_5=string.Format(Format, (sbyte)0);
-								TEM=(sbyte)usage_page_ordinal->offset_importance;		
+								TEM=(sbyte)usage_page_ordinal->offset_usage_id;		
 								break; 
 							}
 							case TELEPHONY:
@@ -2391,8 +2391,8 @@ namespace CPDT
 							}
 							case PHYSICAL_INPUT_DEVICE:
 							{
-								usage_name=new string(usage_page_pid->offset+usage_page_pid->offset_importance*USAGE_NAME_SIZE);
-								TEM=(sbyte)usage_page_pid->offset_importance; 
+								usage_name=new string(usage_page_pid->offset+usage_page_pid->offset_usage_id*USAGE_NAME_SIZE);
+								TEM=(sbyte)usage_page_pid->offset_usage_id; 
 								break;
 							}
 						}

@@ -23,7 +23,7 @@ namespace CPDT
 	{
 		public fixed sbyte offset[73*73];
 		public byte USAGE_PAGE_GENERIC_DESKTOP_COUNT;
-		public byte offset_importance;
+		public byte offset_usage_id;
 		public byte usage_page_id;
 	}
 
@@ -31,7 +31,7 @@ namespace CPDT
 	{
 		public fixed sbyte offset[73*73];
 		public byte USAGE_PAGE_BUTTON_COUNT;
-		public byte offset_importance;
+		public byte offset_usage_id;
 		public byte usage_page_id;
 	}
 
@@ -39,7 +39,7 @@ namespace CPDT
 	{
 		public fixed sbyte offset[73*73];
 		public byte USAGE_PAGE_ORDINAL_COUNT;
-		public byte offset_importance;
+		public byte offset_usage_id;
 		public byte usage_page_id;
 	}
 
@@ -47,7 +47,7 @@ namespace CPDT
 	{
 		public fixed sbyte offset[173*73];
 		public byte USAGE_PAGE_PHYSICAL_INPUT_DEVICE_COUNT;
-		public byte offset_importance;
+		public byte offset_usage_id;
 		public byte usage_page_id;
 	}
 
@@ -150,7 +150,7 @@ namespace CPDT
 				"Hat switch", "Counted Buffer", "Byte Count", "Motion Wakeup", "Start", "Select", "Reserved",
 				"Vx", "Vy", "Vz", "Vbrx", "Vbry", "Vbrz", "Vno", "Feature Notification", "Resolution Multiplier");
 			usage_page_generic_desktop->USAGE_PAGE_GENERIC_DESKTOP_COUNT=73;
-			usage_page_generic_desktop->offset_importance=0;
+			usage_page_generic_desktop->offset_usage_id=0;
 			usage_page_generic_desktop->usage_page_id=0;
 			return usage_page_generic_desktop;
 		}
@@ -159,7 +159,7 @@ namespace CPDT
 		{
 			set_numbered(usage_page_button->offset, "No Button Pressed", "Button ");
 			usage_page_button->USAGE_PAGE_BUTTON_COUNT=73;
-			usage_page_button->offset_importance=0;
+			usage_page_button->offset_usage_id=0;
 			usage_page_button->usage_page_id=0;
 			return usage_page_button;
 		}
@@ -168,7 +168,7 @@ namespace CPDT
 		{
 			set_numbered(usage_page_ordinal->offset, "Reserved", "Instance ");
 			usage_page_ordinal->USAGE_PAGE_ORDINAL_COUNT=73;
-			usage_page_ordinal->offset_importance=0;
+			usage_page_ordinal->offset_usage_id=0;
 			usage_page_ordinal->usage_page_id=0;
 			return usage_page_ordinal;
 		}
@@ -209,7 +209,7 @@ namespace CPDT
 				"Start Delay", "Parameter Block Size", "Device Managed Pool", "Shared Parameter Blocks",
 				"Create New Effect Report", "RAM Pool Available");
 			usage_page_pid->USAGE_PAGE_PHYSICAL_INPUT_DEVICE_COUNT=173;
-			usage_page_pid->offset_importance=0;
+			usage_page_pid->offset_usage_id=0;
 			usage_page_pid->usage_page_id=0;
 			return usage_page_pid;
 		}
