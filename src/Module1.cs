@@ -7,21 +7,21 @@ namespace CPDT
 	// index is the id that ADD writes into the descriptor.
 	public unsafe struct HID_ITEMS
 	{
-		public fixed sbyte title_l[30*72];
+		public fixed sbyte title_l[30*Module1.HID_NAME_SIZE];
 		public fixed byte Start_Bit_ofsset[30];
 		public byte select_item_type;
 	}
 
 	public unsafe struct USAGE_PAGE_INDEX
 	{
-		public fixed sbyte offset[17*72];
+		public fixed sbyte offset[17*Module1.HID_NAME_SIZE];
 		public byte USAGE_PAGE_NAME_COUNT;
 		public byte usage_page_id;
 	}
 
 	public unsafe struct USAGE_PAGE_GENERIC_DESKTOP
 	{
-		public fixed sbyte offset[73*73];
+		public fixed sbyte offset[73*Module1.USAGE_NAME_SIZE];
 		public byte USAGE_PAGE_GENERIC_DESKTOP_COUNT;
 		public byte offset_usage_id;
 		public byte usage_page_id;
@@ -29,7 +29,7 @@ namespace CPDT
 
 	public unsafe struct USAGE_PAGE_BUTTON
 	{
-		public fixed sbyte offset[73*73];
+		public fixed sbyte offset[73*Module1.USAGE_NAME_SIZE];
 		public byte USAGE_PAGE_BUTTON_COUNT;
 		public byte offset_usage_id;
 		public byte usage_page_id;
@@ -37,7 +37,7 @@ namespace CPDT
 
 	public unsafe struct USAGE_PAGE_ORDINAL
 	{
-		public fixed sbyte offset[73*73];
+		public fixed sbyte offset[73*Module1.USAGE_NAME_SIZE];
 		public byte USAGE_PAGE_ORDINAL_COUNT;
 		public byte offset_usage_id;
 		public byte usage_page_id;
@@ -45,7 +45,7 @@ namespace CPDT
 
 	public unsafe struct USAGE_PAGE_PHYSICAL_INPUT_DEVICE
 	{
-		public fixed sbyte offset[173*73];
+		public fixed sbyte offset[173*Module1.USAGE_NAME_SIZE];
 		public byte USAGE_PAGE_PHYSICAL_INPUT_DEVICE_COUNT;
 		public byte offset_usage_id;
 		public byte usage_page_id;
@@ -53,7 +53,7 @@ namespace CPDT
 
 	public unsafe struct COLLECTION_ITEM
 	{
-		public fixed sbyte offset[7*72];
+		public fixed sbyte offset[7*Module1.HID_NAME_SIZE];
 		public fixed byte value[7];
 		public byte COLLECTION_ITEMS_COUNT;
 		public byte offset_collecion_id;
@@ -69,8 +69,8 @@ namespace CPDT
 	/// </summary>
 	public static unsafe class Module1
 	{
-		private const int HID_NAME_SIZE=72;
-		private const int USAGE_NAME_SIZE=73;
+		internal const int HID_NAME_SIZE=72;
+		internal const int USAGE_NAME_SIZE=73;
 
 		public static void* @new(uint size)
 		{
